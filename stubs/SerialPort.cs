@@ -145,7 +145,8 @@ namespace System.IO.Ports
                     {
                         Monitor.Wait(answers);
                     }
-                    if (!isOpen)
+                    // A thread of an earlier opening of this port ends too.
+                    if (!isOpen || answeringThread != Thread.CurrentThread)
                     {
                         return;
                     }

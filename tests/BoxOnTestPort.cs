@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using EController;
@@ -38,6 +40,28 @@ namespace EController.Tests
                 Application.DoEvents();
             }
             Assert.True(condition());
+        }
+
+        /// <summary>
+        /// Answers every modal window but the detection, which ends by itself, and lists each
+        /// modal window seen, until the timer is stopped.
+        /// </summary>
+        public static System.Windows.Forms.Timer answerModalForms(DialogResult answer, List<Form> seen)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                {
+                    if (!seen.Contains(form))
+                        seen.Add(form);
+                    if (!(form is CommunicationSetting))
+                        form.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using System;
-using System.Linq;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -29,16 +29,7 @@ namespace EController.Tests
             Environment.SetEnvironmentVariable("SERIAL_PORTS", null);
             CommunicationSetting communicationSetting = new CommunicationSetting("English", "E-Controller", "ECOBOX");
             // Answers No to the question whether to repeat the detection.
-            Timer answer = new Timer();
-            answer.Interval = 100;
-            answer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
-                {
-                    form.DialogResult = DialogResult.No;
-                }
-            };
-            answer.Start();
+            Timer answer = BoxOnTestPort.answerModalForms(DialogResult.No, new List<Form>());
             communicationSetting.Show();
             BoxOnTestPort.waitUntil(() => communicationSetting.SerialPortName != null);
             answer.Stop();

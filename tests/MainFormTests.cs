@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -54,6 +56,25 @@ namespace EController.Tests
 
             field<RadioButton>(mainForm, "pvrRadioButton").Checked = true;
             Assert.Equal("25", dimmingCodeValueLabel.Text);
+        }
+
+        [Fact]
+        public void operationThatTheBoxDoesNotAnswerEndsAndDetectionRunsAgain()
+        {
+            Environment.SetEnvironmentVariable("SERIAL_PORTS", null);
+            MainForm mainForm = new MainForm();
+            Communication communication = field<Communication>(mainForm, "communication");
+            List<Form> seen = new List<Form>();
+            Timer answer = BoxOnTestPort.answerModalForms(DialogResult.No, seen);
+
+            // The window is not shown, so its button is clicked through its handler.
+            typeof(MainForm).GetMethod("sendRegulationButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(mainForm, new object[] { null, EventArgs.Empty });
+            answer.Stop();
+
+            Assert.False(communication.IsBroadcastSendingRegulationActive);
+            Assert.True(mainForm.Enabled);
+            Assert.Contains(seen, form => form is CommunicationSetting);
         }
     }
 }
