@@ -1226,8 +1226,10 @@ namespace EController
                                         // isEcoboxReady is still false at this point, so the
                                         // readiness wait runs its full 1000 ms. With the 50 ms
                                         // extra and the default 300 ms pause, each group round
-                                        // starts about 1.35 s after the previous 28.
+                                        // starts about 1.35 s after the previous 28. The box
+                                        // stays marked busy for the round just started.
                                         sendStartByteForGroupAssigning();
+                                        break;
                                     }
                                     else
                                     {
@@ -1253,11 +1255,13 @@ namespace EController
                                     // part starts roughly 1.15 s after the 28 (1000 + 50 + 100
                                     // ms).
                                     sendStartByteForOneStatement(100);
+                                    break;
                                 }
                                 else if (!isSentEndAddress)
                                 {
                                     isSentEndAddress = true;
                                     sendStartByteForOneStatement(100);
+                                    break;
                                 }
                                 else
                                 {
@@ -1273,8 +1277,8 @@ namespace EController
                                 else
                                     MessageBox.Show("Nastavenie referencie prebehlo úspešne.", "Ecobox", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
-                            // Any 28 marks the box ready, including one that arrives when no
-                            // operation flag is set.
+                            // A 28 that starts no new round marks the box ready, including one
+                            // that arrives when no operation flag is set.
                             isEcoboxReady = true;
                             break;
 
@@ -1312,10 +1316,10 @@ namespace EController
                     /* COMMUNICATIONS WITH GETTING PARAMETERS */
                         /* first byte of comsumption communication sent by ecobox */
                         case 34:
-                            // Reply layout is 34, high byte, low byte. When fewer than two bytes
+                            // Reply layout is 34, high byte, low byte. When fewer than three bytes
                             // arrived, the handler waits 100 ms and appends whatever has come in
                             // since.
-                            if (receivedByte.Length < 2)
+                            if (receivedByte.Length < 3)
                             {
                                 wait(100);
                                 byte[] helpByteArray = Encoding.GetEncoding(1252).GetBytes(serialPort.ReadExisting());
@@ -1323,12 +1327,15 @@ namespace EController
                                 receivedByte = receivedByte.Concat(helpByteArray).ToArray();
                             }
 
-                            // A value is taken only when exactly three bytes are in hand.
-                            // Otherwise the previous consumption value stays.
+                            // A value is taken only when exactly three bytes are in hand, and only
+                            // then is the request done. Otherwise the previous consumption value
+                            // stays.
                             if (receivedByte.Length == 3)
                             {
                                 // For example, bytes 3 and 232 give 3 * 256 + 232 = 1000.
                                 consumptionFromEcobox = (Convert.ToInt32(receivedByte[1]) * 256) + Convert.ToInt32(receivedByte[2]);
+                                isComsumptionFromEcoboxReceived = true;
+                                isGettingComsumptionFromEcobox = false;
                             }
                             break;
 

@@ -35,6 +35,7 @@ namespace EController
         private Boolean isTesting = false; // testuje sa Ci je COM port ECOBOXom
         private Boolean isClosedCOMPortsDetecting = false;             // zatvorenie detegovania aktivnych serial portov 
         private int numberOfRepeatedAttemptsToSendEndingSequence = 0;
+        private Thread testCommunicationThread;            // worker of the port now under test
 
         private Languages languageClass;
         private String language;
@@ -287,7 +288,7 @@ namespace EController
                 detectionOfEcoboxLabel.Text = languageClass.getMessageForDetectionOfDeviceEcoboxOnPort(language, comPortName);
 
                 isTesting = true;
-                Thread testCommunicationThread = new Thread(new ThreadStart(testCommunication));
+                testCommunicationThread = new Thread(new ThreadStart(testCommunication));
                 // Background, so a worker abandoned after the timeout does not keep the process
                 // alive on exit.
                 testCommunicationThread.IsBackground = true;
@@ -301,8 +302,8 @@ namespace EController
                     Thread.Sleep(10);
                     Application.DoEvents();
 
-                    // On timeout the worker keeps running, and isEcobox is read as it stands at
-                    // that moment.
+                    // On timeout the worker keeps running but no longer reports, and isEcobox is
+                    // read as it stands at that moment.
                     if (DateTime.Now > timeoutTesting.AddSeconds(10))
                         break;
                 }
@@ -369,11 +370,13 @@ namespace EController
 
 
         /// <summary>
-        /// Runs on the worker thread and reports back only through isEcobox and isTesting. A failed
-        /// Open or any exception counts as no device.
+        /// Runs on the worker thread and reports back only through isEcobox and isTesting, and only
+        /// while it is the worker of the port under test. A failed Open or any exception counts as
+        /// no device.
         /// </summary>
         private void testCommunication()
         {
+            Boolean isEcoboxOnPort = false;
             Communication comm = new Communication();
             try
             {
@@ -390,20 +393,25 @@ namespace EController
                     // lebo by pri nevyplnenom poli verzie rady sprava nic  falo by esee fci returnCommandSequenceEnded
 
                     comm.Close();
-                    isEcobox = isConnected;
+                    isEcoboxOnPort = isConnected;
                 }
                 else
                 {
-                    isEcobox = false;
+                    isEcoboxOnPort = false;
                 }
             }
             catch (Exception)
             {
-                isEcobox = false;
+                comm.Close();
+                isEcoboxOnPort = false;
             }
-            // Cleared last, so the polling loop never sees isTesting false before isEcobox holds
-            // its final value.
-            isTesting = false;
+            if (testCommunicationThread == Thread.CurrentThread)
+            {
+                isEcobox = isEcoboxOnPort;
+                // Cleared last, so the polling loop never sees isTesting false before isEcobox
+                // holds its final value.
+                isTesting = false;
+            }
 
         }
 
@@ -423,7 +431,8 @@ namespace EController
 
             this.comPortName = comPortName;
             isTesting = true;
-            new Thread(new ThreadStart(testCommunication)).Start();
+            testCommunicationThread = new Thread(new ThreadStart(testCommunication));
+            testCommunicationThread.Start();
 
             DateTime timeoutTesting = DateTime.Now;
             while (isTesting)
@@ -485,6 +494,7 @@ namespace EController
             if (comm.IsGettingVersionFromEcobox == false)
             {
                 versionOfEcoboxSW = comm.VersionOfEcoboxSw;
+                numberOfRepeatedAttemptsToSendEndingSequence = 0;
                 return true;
             }
             else
@@ -494,6 +504,7 @@ namespace EController
                 {
                     return getVersionOfEcoboxAndID(comm);
                 }
+                numberOfRepeatedAttemptsToSendEndingSequence = 0;
                 return false;
             }
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using EController;
@@ -62,6 +63,31 @@ namespace EController.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Hands a reply to the port in two parts, as a serial line may: the first part raises
+        /// DataReceived, and the rest arrives 30 ms later, while the handler runs.
+        /// </summary>
+        public static void receiveInTwoParts(Communication communication, byte[] firstPart, byte[] rest)
+        {
+            // The stand-in port, whose type the test sees twice, beside the framework's.
+            object serialPort = communication.SerialPort;
+            List<byte> receivedBytes = (List<byte>)serialPort.GetType().GetField("receivedBytes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(serialPort);
+            SerialDataReceivedEventHandler dataReceived = (SerialDataReceivedEventHandler)serialPort.GetType().GetField("DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(serialPort);
+            lock (receivedBytes)
+            {
+                receivedBytes.AddRange(firstPart);
+            }
+            new Thread(delegate ()
+            {
+                Thread.Sleep(30);
+                lock (receivedBytes)
+                {
+                    receivedBytes.AddRange(rest);
+                }
+            }).Start();
+            dataReceived(serialPort, null);
         }
 
         /// <summary>

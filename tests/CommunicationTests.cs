@@ -176,11 +176,25 @@ namespace EController.Tests
             string[] packets = BoxOnTestPort.packetsOf(delegate
             {
                 communication.sendStartByteTestComm(300);
-                BoxOnTestPort.waitUntil(() => communication.ConsumptionFromEcobox != 0);
+                BoxOnTestPort.waitUntil(() => !communication.IsGettingComsumptionFromEcobox);
             });
             Assert.Equal(new[] { "COMT <- 26", "COMT <- 13" }, packets);
             // The box stand-in draws 1000 W at 255, so 400 W at 102: bytes 1 and 144.
             Assert.Equal(400, communication.ConsumptionFromEcobox);
+            Assert.True(communication.IsComsumptionFromEcoboxReceived);
+        }
+
+        [Fact]
+        public void consumptionReplyInTwoPartsIsWaitedFor()
+        {
+            Communication communication = BoxOnTestPort.open();
+            communication.IsGettingComsumptionFromEcobox = true;
+            communication.IsComsumptionFromEcoboxReceived = false;
+
+            BoxOnTestPort.receiveInTwoParts(communication, new byte[] { 34, 1 }, new byte[] { 144 });
+
+            Assert.Equal(400, communication.ConsumptionFromEcobox);
+            Assert.True(communication.IsComsumptionFromEcoboxReceived);
         }
     }
 }
