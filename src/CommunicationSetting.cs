@@ -376,7 +376,7 @@ namespace EController
         /// </summary>
         private void testCommunication()
         {
-            Boolean isEcoboxOnPort = false;
+            Boolean isEcoboxOnPort;
             Communication comm = new Communication();
             try
             {
